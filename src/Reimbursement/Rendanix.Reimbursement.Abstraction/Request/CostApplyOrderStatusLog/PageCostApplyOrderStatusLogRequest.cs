@@ -1,0 +1,14 @@
+using System.ComponentModel;
+using Rendanix.Model.Request;
+
+namespace Rendanix.Reimbursement.Request;
+
+/// <summary>
+///     获取费用报销订单状态更改日志记录信息分页列表请求类
+/// </summary>
+[Serializable]
+[Description("获取费用报销订单状态更改日志记录信息分页列表请求类")]
+[DisplayName("获取费用报销订单状态更改日志记录信息分页列表请求类")]
+public class PageCostApplyOrderStatusLogRequest : PageRequest
+{
+}
