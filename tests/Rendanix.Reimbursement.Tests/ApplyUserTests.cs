@@ -75,11 +75,15 @@ public class ApplyUserTests(BackEndFixture backEnd)
     }
 
     [Fact]
-    public async Task Sync_marks_users_synchronous_and_a_missing_user_is_not_saved()
+    public async Task Sync_saves_each_user_and_a_missing_user_is_not_saved()
     {
         var card = Guid.NewGuid().ToString("N");
-        Assert.True(await backEnd.PostAsync<bool>("api/apply-user/sync", new SyncRequest<SetApplyUserRequest> { Items = [User("郑", card)] }));
-        Assert.True((await backEnd.GetAsync<List<ApplyUserItemResponse>>($"api/apply-user/get-list?idCardNum={card}"))!.Single().Status == BaseStatus.Enable);
+        var existing = await SetAsync(User("郑", card + "1"));
+        var renamed = User("郑二", card + "1");
+        renamed.Id = existing.Id;
+        Assert.True(await backEnd.PostAsync<bool>("api/apply-user/sync", new SyncRequest<SetApplyUserRequest> { Items = [renamed, User("陈", card + "2")] }));
+        var users = await backEnd.GetAsync<List<ApplyUserItemResponse>>($"api/apply-user/get-list?idCardNum={card}");
+        Assert.Equal(["郑二", "陈"], users!.Select(u => u.Name));
 
         var missing = User("冯", card + "x");
         missing.Id = long.MaxValue;
