@@ -12,8 +12,14 @@ public abstract class Enum
     /// <param name="text">说明文本</param>
     protected Enum(string name, string text)
     {
+        Name = name;
         Text = text;
     }
+
+    /// <summary>
+    /// 名称
+    /// </summary>
+    public string Name { get; }
 
     /// <summary>
     /// 说明文本
