@@ -7,7 +7,7 @@ public class TableNames : Rendanix.Model.Enum,IEquatable<TableNames>
 {
     public TableNames(string name, string text = "") : base(name, text)
     {
-        _ = !string.IsNullOrWhiteSpace(name) ? Name = name : throw new ArgumentNullException(nameof(name));
+        Name = !string.IsNullOrWhiteSpace(name) ? name : throw new ArgumentNullException(nameof(name));
     }
 
     public string Name { get; private set; }
