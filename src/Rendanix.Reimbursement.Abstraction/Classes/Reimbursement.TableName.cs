@@ -10,7 +10,7 @@ public class TableNames : Rendanix.Model.Enum,IEquatable<TableNames>
         Name = !string.IsNullOrWhiteSpace(name) ? name : throw new ArgumentNullException(nameof(name));
     }
 
-    public string Name { get; private set; }
+    public new string Name { get; private set; }
 
 
     public bool Equals([NotNullWhen(true)] TableNames? other)
